@@ -1,0 +1,21 @@
+using UnityEngine;
+using AnotherFileBrowser.Windows;
+
+
+public class FileManager : MonoBehaviour
+{
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+}
