@@ -16,7 +16,7 @@ while (!quit && (line = Console.ReadLine()) != null)
     Console.WriteLine(scene.Step(line));
 }
 
-// The Unity player's part: the scene's objects, wired as the scene would, their frames and the clicks.
+// The Unity player's part: the scene's objects, wired, their frames and clicks.
 public class Scene
 {
     List<GameObject> objects = new List<GameObject>();

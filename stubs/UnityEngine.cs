@@ -1,5 +1,4 @@
 // A plain stand-in for the Unity engine, which is not on these machines: only what the scripts and example/ call.
-// Frames, clicks and the scene are example/'s part, as the Unity player's.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,10 +17,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public Transform transform
-        {
-            get { return gameObject.transform; }
-        }
+        public Transform transform => gameObject.transform;
 
         public T GetComponent<T>()
         {
